@@ -6,7 +6,7 @@ using System.Threading;
 using Galdelin.GoEar.Controller;
 using Galdelin.GoEar.Model;
 using MusicDownloader.MusicList;
-using CurlManager;
+using Galdelin.CurlManager;
 using System.IO;
 
 namespace MusicDownloader
@@ -124,7 +124,7 @@ namespace MusicDownloader
                 destinationFolder = r.ReadLine();
                 r.Close();
             }
-            catch (FileNotFoundException ex)
+            catch (IOException ex)
             {
             }
             statusBarLabel.Text = "Downloading " + file.GetSong().GetTitle();
@@ -154,7 +154,7 @@ namespace MusicDownloader
                 destinationFolder = r.ReadLine();
                 r.Close();
             }
-            catch (FileNotFoundException ex)
+            catch (IOException ex)
             {
             }
             if (String.IsNullOrEmpty(destinationFolder))
