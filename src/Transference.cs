@@ -101,18 +101,17 @@ namespace MusicDownloader
             _id = id;
 
             _downloader = new Downloader();
-            // CodeBase is a file URI. Substring(6) drops the "file:\" prefix that GetDirectoryName
-            // leaves behind.
-            _downloader.PathToCurl = Path.GetDirectoryName(
-               Assembly.GetExecutingAssembly().GetName().CodeBase).Substring(6) + @"\Resources\curl.exe";
+            // CodeBase is a file URI. LocalPath turns it into the path of the program's file.
+            _downloader.PathToCurl = Path.Combine(Path.GetDirectoryName(
+               new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath), "Resources", "curl.exe");
 
 
             _downloader.DownloadProgress += this._downloader_DownloadProgress;
             _downloader.DownloadCompleted += this._downloader_DownloadCompleted;
             // The path is wrapped in quotes so spaces survive on the curl command line. An example
-            // is "C:\Music\Title - Artist.mp3".
-            _downloader.Destination = @"""" + outputPath + @"\" + ToFileNamePart(title) + 
-                " - " + ToFileNamePart(artist) + ".mp3" + @"""";
+            // is "/home/me/Music/Title - Artist.mp3".
+            _downloader.Destination = @"""" + Path.Combine(outputPath, ToFileNamePart(title) + 
+                " - " + ToFileNamePart(artist) + ".mp3") + @"""";
             _downloader.Url = url;
             _downloader.StartDownload();
         }
