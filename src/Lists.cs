@@ -115,6 +115,11 @@ namespace MusicDownloader
             {
                 return;
             }
+            // A row that was not searched, or whose song was not found, has no song to download.
+            if (file.GetSong() == null)
+            {
+                return;
+            }
             string destinationFolder = "";
             try
             {
