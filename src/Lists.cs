@@ -59,8 +59,8 @@ namespace MusicDownloader
                 {
                     statusBarProgressBar.Visible = true;
                     // Value takes the zero-based row index, so the last row reaches Maximum. For
-                    // example, 10 files give Maximum 9.
-                    statusBarProgressBar.Maximum = files.Count - 1;
+                    // example, 10 files give Maximum 9, and an empty list gives 0.
+                    statusBarProgressBar.Maximum = Math.Max(files.Count - 1, 0);
                     statusBarProgressBar.Value = 0;
                 }));
             for (int i = 0; i < files.Count; i++)
