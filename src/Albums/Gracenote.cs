@@ -37,7 +37,7 @@ namespace MusicDownloader.Albums
             // Albums shares this list, so a new search also clears results already handed out.
             _albums.Clear();
             WebClient client = new WebClient();
-            var albumWeb = client.DownloadString("http://www.gracenote.com/search/?query=" + albumName + "&search_type=album");
+            var albumWeb = client.DownloadString("http://www.gracenote.com/search/?query=" + Uri.EscapeDataString(albumName) + "&search_type=album");
             // Takes the part between the pager and the right column. If either marker is missing,
             // indexing throws.
             var downloadedString = albumWeb.Split(new string[] { "<div class=\"pager\">", "<!-- Right Column Content Starts -->" }, StringSplitOptions.RemoveEmptyEntries)[1];
