@@ -34,12 +34,12 @@ namespace MusicDownloader
         }
 
         /// <summary>
-        /// This throws if nothing has subscribed to Progress. The sender is the whole list, not the
-        /// single transfer.
+        /// Nothing is raised while nothing has subscribed to Progress. The sender is the whole list,
+        /// not the single transfer.
         /// </summary>
         public void InformAboutProgress(int id, Progress p)
         {
-            this.Progress(_transferences, new ProgressEvent
+            this.Progress?.Invoke(_transferences, new ProgressEvent
             { 
                 ID = id,
                 Progress = p
