@@ -4,7 +4,7 @@ namespace MusicDownloader.Albums
     {
         private string _title;
 
-        public AlbumFile Title { get; set; }
+        public AlbumFile Title { get { return this; } }
         public string Artist { get; set; }
 
         public void SetTitle(string title)
