@@ -111,7 +111,7 @@ namespace MusicDownloader
                 // clicks or other failing casts are ignored.
                 file = (ListFile)dataGrid[2, e.RowIndex].Value;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return;
             }
@@ -129,7 +129,7 @@ namespace MusicDownloader
                 destinationFolder = r.ReadLine();
                 r.Close();
             }
-            catch (IOException ex)
+            catch (IOException)
             {
             }
             statusBarLabel.Text = "Downloading " + file.GetSong().GetTitle();
@@ -159,7 +159,7 @@ namespace MusicDownloader
                 destinationFolder = r.ReadLine();
                 r.Close();
             }
-            catch (IOException ex)
+            catch (IOException)
             {
             }
             if (String.IsNullOrEmpty(destinationFolder))
